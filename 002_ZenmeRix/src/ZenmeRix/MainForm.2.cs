@@ -249,7 +249,7 @@ namespace ZenmeRix
 			txtMTCPip.Text = defaultIP;
 			axMbaxp1.Visible = false;
 
-			axMbaxp1.Connection = enumConnection.Ethernet;
+			axMbaxp1.Connection = enumConnection.TCP_IP;
 			axMbaxp1.TCPIPPort = 502;
 			axMbaxp1.Timeout = 3000;
 

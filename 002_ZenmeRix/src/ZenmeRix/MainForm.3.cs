@@ -20,6 +20,18 @@ namespace ZenmeRix
         public static uint EmergencyMsgStartAddress = 100;
 		public static uint VarFloatStartAddress = 0;
 		public static uint VarBoolStartAddress = 0;
+		public static TALNEVIO_Message[] MSG_VarFloat, MSG_VarBool, MSG_Regular, MSG_Emergency;
+		public static TALNEVIO_Message tmp_TALNEVIO_msg;
+		public static string defaultIP, defaultMask, defaultGw, CurrentPjName;
+		public static bool validProject;
+		public static int UiLangugae, MsgEditIndex, MsgEditorType;
+
+		TALNEVIO_Message[] MSG_VarFloatDL, MSG_VarBoolDL, MSG_RegularDL, MSG_EmergencyDL;
+		uint EmergencyMsgStartAddressDL, VarFloatStartAddressDL, VarBoolStartAddressDL;
+		int sendCount, sendCountDL;
+		Socket m_clientSocket, m_cs_download;
+		AsyncCallback m_pfnCallBack, m_pfnCallBackDL;
+		IAsyncResult m_result;
 		
 		//-------------------------Modbus Slave Functions---------------------------//
 		private void stdLed6_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
@@ -454,7 +466,7 @@ namespace ZenmeRix
 			axMbaxp1.Visible = false;
 			// The Modbus control settings are reapplied after the culture change, which fixes
 			// Modbus TCP on port 502 with a 3 s timeout.
-			axMbaxp1.Connection = MBAXPLib.enumConnection.eModbusTCP;
+			axMbaxp1.Connection = MBAXPLib.enumConnection.TCP_IP;
 			axMbaxp1.TCPIPPort = 502;
 			axMbaxp1.Timeout = 3000;
             // The tree labels are set in code here because the culture switch does not cover them.
@@ -491,7 +503,7 @@ namespace ZenmeRix
             txtWritePW.Enabled = cbxInputPW.Checked;
 			
 			axMbaxp1.Visible = false;
-			axMbaxp1.Connection = MBAXPLib.enumConnection.eModbusTCP;
+			axMbaxp1.Connection = MBAXPLib.enumConnection.TCP_IP;
 			axMbaxp1.TCPIPPort = 502;
 			axMbaxp1.Timeout = 3000;
 			

@@ -26,7 +26,7 @@ namespace ZenmeRix
 				foreach (String rKey in SubKey.GetSubKeyNames())
 					{
 					//判斷用戶目錄下是否有“LANNOTRA”
-					if (rKey == @"LANNOTRA" )
+					if (String.Equals(rKey, @"LANNOTRA", StringComparison.OrdinalIgnoreCase))
 						{
 						flag = 1;
 						break;
@@ -44,7 +44,7 @@ namespace ZenmeRix
 					foreach (String rKey in SubKey.GetSubKeyNames())
 						{
 						//判斷用戶目錄下是否有“MD_104”的檔案
-						if (rKey == @"MD_104" )
+						if (String.Equals(rKey, @"MD_104", StringComparison.OrdinalIgnoreCase))
 							{
 							flag = 1;
 							break;
@@ -685,6 +685,7 @@ namespace ZenmeRix
 					m_clientSocket = null;
 
 					MethodInvoker methodInvoker = new MethodInvoker(UpdateCursor);
+					this.BeginInvoke(methodInvoker);
 					}
 				else
 					{
