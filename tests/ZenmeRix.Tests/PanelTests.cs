@@ -176,7 +176,7 @@ namespace ZenmeRix.Tests
 		}
 
 		[Fact]
-		public void TestConnectionFailsWithNothingListening()
+		public void NothingListeningIsReported()
 		{
 			Ui.Run(() =>
 			{
@@ -185,6 +185,9 @@ namespace ZenmeRix.Tests
 				Assert.StartsWith("Connect to 127.0.0.1 failed!", Ui.Messages.Last());
 				Assert.False(Ui.Find<CheckBox>(form, "cbxTestConnection").Checked);
 				Assert.False(Ui.Find<GroupBox>(form, "groupBox12").Enabled);
+
+				Ui.Item(form, "miUpload");
+				Assert.StartsWith("\nConnection failed, please check the network status.", Ui.Messages.Last());
 			});
 		}
 	}

@@ -51,6 +51,8 @@ namespace ZenmeRix.Tests
 			TreeView vars = Ui.Find<TreeView>(form, "tvVarList");
 			TreeView msgs = Ui.Find<TreeView>(form, "tvMsgList");
 			Assert.Equal(new[] { 64, 32, 40, 20 }, new[] { vars.Nodes[0].Nodes.Count, vars.Nodes[1].Nodes.Count, msgs.Nodes[0].Nodes.Count, msgs.Nodes[1].Nodes.Count });
+			Assert.Equal("RegVar64", vars.Nodes[0].Nodes[63].Text);
+			Assert.Equal("ALTMSG20", msgs.Nodes[1].Nodes[19].Text);
 		}
 
 		[Fact]
