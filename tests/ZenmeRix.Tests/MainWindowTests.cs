@@ -99,6 +99,7 @@ namespace ZenmeRix.Tests
 				Assert.Equal(0, (int)Registry.CurrentUser.OpenSubKey(@"Software\LANNOTRA\MD_104").GetValue("Language"));
 				Assert.True(Ui.Menu(form, "miLanguageEng").Checked);
 				Assert.Equal("MD-104 Test", Ui.Find<TreeView>(form, "treeView1").Nodes[0].Nodes[4].Text);
+				form.Dispose();
 			});
 		}
 
