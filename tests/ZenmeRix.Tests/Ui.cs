@@ -155,14 +155,18 @@ namespace ZenmeRix.Tests
 		/// <summary>Clicks a menu or tool strip item.</summary>
 		public static void Item(Form f, string name)
 		{
-			ToolStripItem item = All<ToolStrip>(f).SelectMany(s => Items(s.Items)).First(i => i.Name == name);
-			item.PerformClick();
+			ItemNamed(f, name).PerformClick();
 			Pump();
 		}
 
 		public static ToolStripMenuItem Menu(Form f, string name)
 		{
-			return (ToolStripMenuItem)All<ToolStrip>(f).SelectMany(s => Items(s.Items)).First(i => i.Name == name);
+			return (ToolStripMenuItem)ItemNamed(f, name);
+		}
+
+		static ToolStripItem ItemNamed(Form f, string name)
+		{
+			return All<ToolStrip>(f).SelectMany(s => Items(s.Items)).First(i => i.Name == name);
 		}
 
 		static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)

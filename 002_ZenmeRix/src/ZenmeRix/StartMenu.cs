@@ -42,18 +42,16 @@ namespace ZenmeRix
 
 			try
 			{
-				FileStream fs = new FileStream(dlgOpen.FileName, FileMode.Open);
+				// start closes the stream, whether it loads the project or not.
 				FillMainFormFromProject dlgFile = new FillMainFormFromProject();
-				if (dlgFile.start(fs) != 0)
+				if (dlgFile.start(new FileStream(dlgOpen.FileName, FileMode.Open)) != 0)
 				{
-					fs.Close();
 					if (MainForm.UiLangugae == 0)
 						MessageBox.Show("Failure to open the project file.");
 					else
 						MessageBox.Show("開啟舊專案操作失敗");
 					return;
 				}
-				fs.Close();
 				MainForm.CurrentPjName = dlgOpen.FileName;
 				MainForm.validProject = true;
 				Close();
