@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 
 namespace Md104
 {
@@ -118,8 +119,16 @@ namespace Md104
                     socket.Send(Ok(f[2]));
                     return true;
                 case '-':
-                    // One Send: the program reads this reply with a single receive.
-                    socket.Send(DownloadBlock());
+                    // One Send, or with SplitDownloadBlock two, 200 ms apart, as a device's TCP
+                    // stack may hand it over.
+                    byte[] block = DownloadBlock();
+                    int first = SplitDownloadBlock ? 100 : block.Length;
+                    socket.Send(block, 0, first, SocketFlags.None);
+                    if (first < block.Length)
+                    {
+                        Thread.Sleep(200);
+                        socket.Send(block, first, block.Length - first, SocketFlags.None);
+                    }
                     Console.WriteLine("download block sent");
                     return true;
                 case '%':

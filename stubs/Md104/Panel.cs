@@ -57,6 +57,7 @@ namespace Md104
         public int Password = 0;
         public DateTime? DateTimeSet = null;   // the date and time last set, null until then
         public int ResetCount = 0;
+        public bool SplitDownloadBlock = false;   // send the download block in two pieces
 
         public readonly bool[] Coils = new bool[1000];
         public readonly ushort[] Registers = new ushort[1000];

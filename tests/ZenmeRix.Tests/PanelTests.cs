@@ -84,6 +84,16 @@ namespace ZenmeRix.Tests
 					Assert.Equal("on 4", Ui.Find<TextBox>(form, "txtVarBON_MSG").Text);
 					Ui.Select(form, "tvMsgList", 0, 5);
 					Assert.Equal("panel standard", Ui.Find<RichTextBox>(form, "rtxtMsg").Text);
+
+					// The block arrives over two reads.
+					panel.SplitDownloadBlock = true;
+					panel.AlertStartAddress = 41;
+					panel.StandardColors[39] = 7;
+					panel.Texts[96] = "off 4 again";
+					Ui.Item(form, "miDownload");
+					Ui.PumpUntil(() => MainForm.MSG_VarBool[4].var_bool.OFF_Msg == "off 4 again");
+					Assert.Equal(41u, MainForm.EmergencyMsgStartAddress);
+					Assert.Equal(7, MainForm.MSG_Regular[39].color);
 				});
 			}
 		}
@@ -127,6 +137,23 @@ namespace ZenmeRix.Tests
 					Ui.Click(form, "btnReset");
 					Ui.PumpUntil(() => panel.ResetCount == 1);
 
+					// A bad octet, then a bad panel address: each is shown and the buttons come back.
+					config.SelectedIndex = 0;
+					Ui.Click(form, "rbtnIpConfig");
+					Ui.Find<TextBox>(form, "txtSetIP").Text = "127.0.0.300";
+					foreach (string button in new[] { "btnUpdateIPconfig", "btnReset", "btnReadConfig" })
+					{
+						Ui.Messages.Clear();
+						Ui.Click(form, button);
+						Assert.Contains(button == "btnUpdateIPconfig" ? "too large" : "invalid IP address", Ui.Messages.Single());
+						Assert.True(Ui.Find<Button>(form, "btnUpdateIPconfig").Enabled);
+						Assert.Equal(Cursors.Default, form.Cursor);
+						Ui.Find<TextBox>(form, "txtIP").Text = "127.0.0.x";
+					}
+					Assert.Equal(9, panel.Ip[3]);
+					Assert.Equal(1, panel.ResetCount);
+					Ui.Find<TextBox>(form, "txtIP").Text = "127.0.0.1";
+
 					panel.Stop();
 					Ui.Click(form, "btnReadConfig");
 					Assert.Contains("refused", Ui.Messages.Last());
@@ -167,6 +194,11 @@ namespace ZenmeRix.Tests
 					Ui.Find<TextBox>(form, "txtVarFloatVal").Text = "1.5";
 					Ui.Click(form, "btnSendFloatVar");
 					Assert.Equal(new ushort[] { 0x3FC0, 0 }, new[] { panel.Registers[4], panel.Registers[5] });
+					Ui.Find<TextBox>(form, "txtVarFloatVal").Text = "abc";
+					Ui.Click(form, "btnSendFloatVar");
+					Assert.Equal("Invalid input", Ui.Messages.Last());
+					Assert.True(Ui.Find<Button>(form, "btnSendFloatVar").Enabled);
+					Assert.Equal(0x3FC0, panel.Registers[4]);
 
 					Ui.Click(form, "cbxTestConnection");
 					Assert.False(Ui.Find<AxMBAXPLib.AxMbaxp>(form, "axMbaxp1").IsConnected());
@@ -176,7 +208,7 @@ namespace ZenmeRix.Tests
 		}
 
 		[Fact]
-		public void NothingListeningIsReported()
+		public void NothingListeningOrABadAddressIsReported()
 		{
 			Ui.Run(() =>
 			{
@@ -188,6 +220,20 @@ namespace ZenmeRix.Tests
 
 				Ui.Item(form, "miUpload");
 				Assert.StartsWith("\nConnection failed, please check the network status.", Ui.Messages.Last());
+
+				Ui.Find<TextBox>(form, "txtIP").Text = "127.0";
+				Ui.Click(form, "cbxTestConnection");
+				Assert.StartsWith("Connect to 127.0 failed!", Ui.Messages.Last());
+				Assert.False(Ui.Find<CheckBox>(form, "cbxTestConnection").Checked);
+
+				Ui.Find<TextBox>(form, "txtIP").Text = "127.0.0.x";
+				foreach (string item in new[] { "miUpload", "miDownload" })
+				{
+					Ui.Messages.Clear();
+					Ui.Item(form, item);
+					Assert.Contains("invalid IP address", Ui.Messages.Single());
+					Assert.Equal(Cursors.Default, form.Cursor);
+				}
 			});
 		}
 	}

@@ -195,14 +195,13 @@ namespace ZenmeRix
 			txtSetMask.Text = "255.255.255.0";
 			txtSetGateway.Text = "192.168.0.254";
 
-			// Assumes defaultIP is a dotted IPv4 string with four parts. Fewer parts throw
-			// IndexOutOfRange, and a non-numeric part throws FormatException; neither is caught
-			// here.
+			// defaultIP is a dotted IPv4 string as typed or saved. A missing part is skipped and one
+			// that is not a number reads as 0; the Test page parses defaultIP again to connect.
 			string[] IPbyte= defaultIP.Split(new Char[] {'.'});
 
-			for(int i=0;i<4;i++)
+			for(int i=0;i<4 && i<IPbyte.Length;i++)
 			{
-				connectionIP[i] = (short)Convert.ToInt32(IPbyte[i]);
+				Int16.TryParse(IPbyte[i], out connectionIP[i]);
 			}
 
 			// Removing the extension alone would be enough. GetFileName first strips the directory
@@ -599,9 +598,7 @@ namespace ZenmeRix
 			{
 				m_cs_download = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp );
 			
-				// IPAddress.Parse throws FormatException for bad text. Only SocketException is
-				// caught, so an invalid IP escapes this handler and the cursor stays as a wait
-				// cursor.
+				// IPAddress.Parse throws FormatException for bad text; it is reported below.
 				IPAddress ipAddress = IPAddress.Parse(txtIP.Text);
 				int port=10000;
 
@@ -629,6 +626,13 @@ namespace ZenmeRix
 				catch(SocketException d)
 				{
 					MessageBox.Show(d.Message);
+					m_cs_download.Close();
+					this.Cursor = Cursors.Default;
+				}
+				catch(FormatException d)
+				{
+					MessageBox.Show(d.Message);
+					m_cs_download.Close();
 					this.Cursor = Cursors.Default;
 				}
 		}

@@ -80,17 +80,23 @@ namespace ZenmeRix
 			{
 			    axMbaxp1.CloseConnection();
 			}
-			// defaultIP must have four dotted numeric parts, or the split and Convert.ToInt16
-			// throw before any connection is tried.
+			// defaultIP must have four dotted numeric parts; otherwise no connection is tried and
+			// it is reported as failed.
 			string[] IpAddress = defaultIP.Split('.');
-			for (int IpNum = 0; IpNum < 4; IpNum++) {
-				connectionIP[IpNum] = Convert.ToInt16(IpAddress[IpNum]);
+			bool validIP = true;
+			try {
+				for (int IpNum = 0; IpNum < 4; IpNum++) {
+					connectionIP[IpNum] = Convert.ToInt16(IpAddress[IpNum]);
+				}
 			}
+			catch (FormatException) { validIP = false; }
+			catch (OverflowException) { validIP = false; }
+			catch (IndexOutOfRangeException) { validIP = false; }
 			axMbaxp1.IPAddr1 = connectionIP[0];
 			axMbaxp1.IPAddr2 = connectionIP[1];
 			axMbaxp1.IPAddr3 = connectionIP[2];
 			axMbaxp1.IPAddr4 = connectionIP[3];
-			if (!axMbaxp1.OpenConnection()) {
+			if (!validIP || !axMbaxp1.OpenConnection()) {
 				led1.Value = false;
 				if (UiLangugae == 0) {
 					MessageBox.Show("Connect to " + txtMTCPip.Text + " failed!" + "\r" + "Please check the network status.");
@@ -141,9 +147,18 @@ namespace ZenmeRix
 		private void btnSendFloatVar_Click(object sender, EventArgs e)
 		{
 		    UpdateMtcpFcUI(false);
-		    // The float text is parsed with the current culture. Input that does not parse throws
-		    // and leaves the controls disabled.
-		    axMbaxp1.set_Float(2, (short)cbxVarFloatAdd.SelectedIndex, (float)(Convert.ToDouble(txtVarFloatVal.Text)));
+		    // The float text is parsed with the current culture. Input that does not parse is
+		    // refused, and the controls are enabled again.
+		    double floatVal;
+		    if (!double.TryParse(txtVarFloatVal.Text, out floatVal)) {
+		    	if (UiLangugae == 0)
+		    		MessageBox.Show("Invalid input");
+		    	else
+		    		MessageBox.Show("無效的輸入值");
+		    	UpdateMtcpFcUI(true);
+		    	return;
+		    }
+		    axMbaxp1.set_Float(2, (short)cbxVarFloatAdd.SelectedIndex, (float)floatVal);
 			while(axMbaxp1.IsBusy(2));
 			axMbaxp1.UpdateOnce(2);
 			while(axMbaxp1.IsBusy(2));
@@ -213,8 +228,8 @@ namespace ZenmeRix
                 string[] myIpList;
                 if (tbcConfig.SelectedIndex == 0) {
                     // Sub-command 49 carries IP, mask and gateway as twelve raw octets in bytes
-                    // 4..15, so all 16 bytes are sent. Each text box needs exactly four dotted
-                    // parts of 0..255 or Convert.ToByte throws.
+                    // 4..15, so all 16 bytes are sent. Each text box needs four dotted parts of
+                    // 0..255; otherwise the error is shown and nothing is sent.
                     cmd[3] = 49;
                     myIpList = txtSetIP.Text.Split('.');
                     for (int i = 0; i < 4; i++) {
@@ -279,9 +294,20 @@ namespace ZenmeRix
             {
                 MessageBox.Show(se.Message);
             }
+            catch (FormatException fe)
+            {
+                MessageBox.Show(fe.Message);
+            }
+            catch (OverflowException oe)
+            {
+                MessageBox.Show(oe.Message);
+            }
+            catch (IndexOutOfRangeException ie)
+            {
+                MessageBox.Show(ie.Message);
+            }
             // Buttons and cursor are restored after the catches so they come back after a handled
-            // error. FormatException and OverflowException from bad octets are not caught and skip
-            // this restore.
+            // error.
             btnReadConfig.Enabled = true;
             btnReset.Enabled = true;
             btnUpdateIPconfig.Enabled = true;
@@ -322,6 +348,10 @@ namespace ZenmeRix
             catch (SocketException se)
             {
                 MessageBox.Show(se.Message);
+            }
+            catch (FormatException fe)
+            {
+                MessageBox.Show(fe.Message);
             }
             clientSocket.Close();
             btnReadConfig.Enabled = true;
@@ -421,6 +451,10 @@ namespace ZenmeRix
             catch (SocketException se)
             {
                 MessageBox.Show(se.Message);
+            }
+            catch (FormatException fe)
+            {
+                MessageBox.Show(fe.Message);
             }
             clientSocket.Close();
             btnReadConfig.Enabled = true;

@@ -249,8 +249,7 @@ namespace ZenmeRix
 
 				// Create the socket instance
 				m_clientSocket = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp );
-				// IPAddress.Parse throws FormatException for malformed text, and only
-				// SocketException is caught below.
+				// IPAddress.Parse throws FormatException for malformed text; it is reported below.
 				IPAddress eIPHost = IPAddress.Parse(txtIP.Text) ;
 				int eIPPort = 10000 ;
 				IPEndPoint ipEnd=new IPEndPoint(eIPHost,eIPPort);
@@ -283,6 +282,13 @@ namespace ZenmeRix
 				else
 					str="\n連線失敗,請檢查MD-104網路狀況\n" + se.Message ;
 				MessageBox.Show( str );
+				m_clientSocket.Close();
+			  this.Cursor = Cursors.Default;
+				}
+			catch(FormatException fe)
+				{
+				MessageBox.Show( fe.Message );
+				m_clientSocket.Close();
 			  this.Cursor = Cursors.Default;
 				}
 			}
@@ -496,6 +502,10 @@ namespace ZenmeRix
 					{
 					SocketPacket theSockId = (SocketPacket)asyn.AsyncState ;
 					int iRx  = theSockId.thisSocket.EndReceive (asyn);
+					// The reply to index -1 is 3 + 6 + 64×6 + 32 + 60×2 = 545 bytes and may arrive
+					// over several reads, so it is read on until it is whole or the panel closes.
+					for (int n = iRx; sendCountDL == -1 && iRx < 545 && n > 0; iRx += n)
+						n = theSockId.thisSocket.Receive(theSockId.dataBuffer, iRx, 545 - iRx, SocketFlags.None);
 					// The first three bytes of each reply are the frame header and are skipped.
 					int jRx= 3;
 					if  (sendCountDL == -1)
@@ -642,12 +652,14 @@ namespace ZenmeRix
 				catch(ObjectDisposedException )
 					{
 					System.Diagnostics.Debugger.Log(0,"1","\nOnDataReceived: Socket has been closed\n");
-					this.Cursor = Cursors.Default;
+					this.BeginInvoke(new MethodInvoker(delegate { this.Cursor = Cursors.Default; }));
 					}
 				catch(SocketException se)
 					{
 					MessageBox.Show( se.Message );
-					this.Cursor = Cursors.Default;
+					m_cs_download.Close();
+					m_cs_download = null;
+					this.BeginInvoke(new MethodInvoker(delegate { this.Cursor = Cursors.Default; }));
 					}
 			}
 		/// <summary>
@@ -696,12 +708,14 @@ namespace ZenmeRix
 					}
 				catch( ObjectDisposedException )
 					{
-					this.Cursor = Cursors.Default ;
+					this.BeginInvoke(new MethodInvoker(delegate { this.Cursor = Cursors.Default; }));
 					System.Diagnostics.Debugger.Log(0,"1","\nOnDataReceived: Socket has been closed\n");
 					}
 				catch(SocketException se)
 					{
-				  this.Cursor = Cursors.Default ;
+					m_clientSocket.Close();
+					m_clientSocket = null;
+				  this.BeginInvoke(new MethodInvoker(delegate { this.Cursor = Cursors.Default; }));
 					MessageBox.Show( se.Message );
 					}
 				}
@@ -811,13 +825,15 @@ namespace ZenmeRix
 		if (txtFMsgUserStartAdd.Text!="")
 			{
 			UInt16.TryParse(txtFMsgUserStartAdd.Text,out tmpFMsgUserStartAdd);
-			if (tmpFMsgUserStartAdd==0 || tmpFMsgUserStartAdd>65473)
+			// The upper bound keeps the 64 float variables, two units each, inside 16 bits:
+			// 65408 + 127 = 65535.
+			if (tmpFMsgUserStartAdd==0 || tmpFMsgUserStartAdd>65408)
 				{
 				btnApplyUserAdd.Enabled = false;
 				if ( UiLangugae == 0 )
-					System.Windows.Forms.MessageBox.Show("Please input a number between 1 ~ 65473");
+					System.Windows.Forms.MessageBox.Show("Please input a number between 1 ~ 65408");
 				else
-					System.Windows.Forms.MessageBox.Show("請輸入介於1 ~ 65473的數值");
+					System.Windows.Forms.MessageBox.Show("請輸入介於1 ~ 65408的數值");
 				txtFMsgUserStartAdd.SelectAll();
 				return;
 				}
