@@ -17,6 +17,21 @@ namespace ZenmeRix.Tests
 			return form;
 		}
 
+		/// <summary>The panel goes away while it handles the first frame: the error is shown.</summary>
+		static void DropsMidway(MainForm form, Panel panel, string item)
+		{
+			Ui.Messages.Clear();
+			lock (panel.Sync)
+			{
+				Ui.Item(form, item);
+				panel.Stop();
+			}
+			Ui.PumpUntil(() => Ui.Messages.Count == 2);
+			Assert.Contains("transport connection", Ui.Messages[1]);
+			Ui.Pump();
+			Assert.Equal(Cursors.Default, form.Cursor);
+		}
+
 		[Fact]
 		public void UploadSendsTheWholeProject()
 		{
@@ -38,6 +53,8 @@ namespace ZenmeRix.Tests
 					Ui.Item(form, "miUpload");
 					Ui.PumpUntil(() => panel.Texts[123] == "off 31");
 					Assert.Equal("Uplaod is finished!", Ui.Messages.Last());
+
+					DropsMidway(form, panel, "miUpload");
 				});
 				Assert.Equal("alert 19", panel.Texts[19]);
 				Assert.Equal("std 0", panel.Texts[20]);
@@ -94,6 +111,9 @@ namespace ZenmeRix.Tests
 					Ui.PumpUntil(() => MainForm.MSG_VarBool[4].var_bool.OFF_Msg == "off 4 again");
 					Assert.Equal(41u, MainForm.EmergencyMsgStartAddress);
 					Assert.Equal(7, MainForm.MSG_Regular[39].color);
+
+					DropsMidway(form, panel, "miDownload");
+					Assert.Equal(41u, MainForm.EmergencyMsgStartAddress);
 				});
 			}
 		}

@@ -654,7 +654,8 @@ namespace ZenmeRix
 					System.Diagnostics.Debugger.Log(0,"1","\nOnDataReceived: Socket has been closed\n");
 					this.BeginInvoke(new MethodInvoker(delegate { this.Cursor = Cursors.Default; }));
 					}
-				catch(SocketException se)
+				// A write to a connection the panel has closed fails with an IOException.
+				catch(Exception se) when (se is SocketException || se is IOException)
 					{
 					MessageBox.Show( se.Message );
 					m_cs_download.Close();
@@ -711,7 +712,7 @@ namespace ZenmeRix
 					this.BeginInvoke(new MethodInvoker(delegate { this.Cursor = Cursors.Default; }));
 					System.Diagnostics.Debugger.Log(0,"1","\nOnDataReceived: Socket has been closed\n");
 					}
-				catch(SocketException se)
+				catch(Exception se) when (se is SocketException || se is IOException)
 					{
 					m_clientSocket.Close();
 					m_clientSocket = null;
