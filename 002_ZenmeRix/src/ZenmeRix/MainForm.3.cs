@@ -89,9 +89,9 @@ namespace ZenmeRix
 					connectionIP[IpNum] = Convert.ToInt16(IpAddress[IpNum]);
 				}
 			}
-			catch (FormatException) { validIP = false; }
-			catch (OverflowException) { validIP = false; }
-			catch (IndexOutOfRangeException) { validIP = false; }
+			catch (Exception x) when (x is FormatException || x is OverflowException || x is IndexOutOfRangeException) {
+				validIP = false;
+			}
 			axMbaxp1.IPAddr1 = connectionIP[0];
 			axMbaxp1.IPAddr2 = connectionIP[1];
 			axMbaxp1.IPAddr3 = connectionIP[2];
@@ -294,17 +294,9 @@ namespace ZenmeRix
             {
                 MessageBox.Show(se.Message);
             }
-            catch (FormatException fe)
+            catch (Exception x) when (x is FormatException || x is OverflowException || x is IndexOutOfRangeException)
             {
-                MessageBox.Show(fe.Message);
-            }
-            catch (OverflowException oe)
-            {
-                MessageBox.Show(oe.Message);
-            }
-            catch (IndexOutOfRangeException ie)
-            {
-                MessageBox.Show(ie.Message);
+                MessageBox.Show(x.Message);
             }
             // Buttons and cursor are restored after the catches so they come back after a handled
             // error.
