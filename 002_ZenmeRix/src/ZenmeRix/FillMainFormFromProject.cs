@@ -51,7 +51,8 @@ namespace ZenmeRix
                     sr.Close();
                     return -1;
                 }
-                MainForm.defaultIP = lines[1];
+                // Save writes the IP box as it is, so an empty box gives an IP line with no value.
+                MainForm.defaultIP = lines.Length > 1 ? lines[1] : String.Empty;
                 // MODBUS.ADR
                 if (sr.ReadLine() != "[MODBUS.ADR]")
                 {
