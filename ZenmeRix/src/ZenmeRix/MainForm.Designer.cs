@@ -339,7 +339,7 @@ namespace ZenmeRix
 			this.miUpload.Name = "miUpload";
 			this.miUpload.Size = new System.Drawing.Size(58, 20);
 			this.miUpload.Text = "&Upload";
-			this.miUpload.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+			this.miUpload.Click += new System.EventHandler(this.miUpload_Click);
 			// 
 			// miDownload
 			// 
@@ -1832,8 +1832,8 @@ namespace ZenmeRix
 			this.Name = "MainForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "ZenmeRix - MD-104";
-			this.Load += new System.EventHandler(this.Form1_Load);
-			this.Shown += new System.EventHandler(this.Form1_Shown);
+			this.Load += new System.EventHandler(this.MainForm_Load);
+			this.Shown += new System.EventHandler(this.MainForm_Shown);
 			((System.ComponentModel.ISupportInitialize)(this.txtPW)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.txtWritePW)).EndInit();
 			this.menuStrip1.ResumeLayout(false);

@@ -135,11 +135,11 @@ namespace ZenmeRix
 			treeView1.Focus();
 		}
 
-		private void Form1_Shown(object sender, System.EventArgs e)
+		private void MainForm_Shown(object sender, System.EventArgs e)
 		{
-			StartMenu dlgComment = new StartMenu();
+			StartMenu dlgStart = new StartMenu();
 
-			dlgComment.ShowDialog();
+			dlgStart.ShowDialog();
 			// validProject is set by the start dialog. Without a project, the editing and device
 			// menus stay disabled so handlers never touch unallocated message arrays.
 			if(validProject == false)
@@ -717,7 +717,7 @@ namespace ZenmeRix
 
 		private void toolStripButton5_Click(object sender, System.EventArgs e)
 		{
-			this.toolStripMenuItem2_Click(sender, e);
+			this.miUpload_Click(sender, e);
 		}
 
 		private void toolStripButton6_Click(object sender, System.EventArgs e)

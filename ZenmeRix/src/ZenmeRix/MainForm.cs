@@ -113,7 +113,7 @@ namespace ZenmeRix
 
 			}
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             btnApplyUserAdd.Enabled = false;
             btnEditVarMsg.Enabled = false;
@@ -240,7 +240,7 @@ namespace ZenmeRix
 		}
 
 		//upload msg file to Kernel
-		private void toolStripMenuItem2_Click(object sender, EventArgs e)
+		private void miUpload_Click(object sender, EventArgs e)
 			{
 			try
 				{
