@@ -9,7 +9,7 @@ namespace MBAXPLib
 	/// </summary>
 	[System.Runtime.InteropServices.ComImport]
 	[System.Runtime.InteropServices.Guid("B39F2751-9393-4463-8058-29ECC28F08C1")]
-	[System.Runtime.InteropServices.TypeLibType((short) 38)]
+	[System.Runtime.InteropServices.TypeLibType(38)]
 	[System.Runtime.InteropServices.ComSourceInterfaces("MBAXPLib._DMbaxpEvents\0\0")]
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 	public class MbaxpClass

@@ -33,7 +33,7 @@ namespace MBAXPLib
 			// This GUID must equal the Guid on _DMbaxpEvents, or no connection point is found for
 			// the handlers.
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref Guid_MbaxpStdControlEvents, out pCP);
-			this.m_ConnectionPoint = (IConnectionPoint) pCP;
+			this.m_ConnectionPoint = pCP;
 			// A new list is made each time Init runs, because removing the last handler sets the
 			// list to null.
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -7,7 +7,7 @@ namespace MBAXPLib
 	/// at most one delegate.
 	/// </summary>
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-	[System.Runtime.InteropServices.TypeLibType((short) 0x0010)]
+	[System.Runtime.InteropServices.TypeLibType(0x0010)]
 	sealed public class _DMbaxpEvents_SinkHelper
 		: _DMbaxpEvents
 	{

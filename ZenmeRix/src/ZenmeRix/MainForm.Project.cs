@@ -749,7 +749,7 @@ namespace ZenmeRix
 		// TALNEVIO LED 
 		private void altLed1_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(0,0,(bool)altLed1.Value);
+			MTCP_WriteCoil(0,0,altLed1.Value);
 		}
 
 		private void txtIP_TextChanged(object sender, System.EventArgs e)
@@ -762,13 +762,13 @@ namespace ZenmeRix
 		//　TALNEVIO LED 
 		private void altLed2_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(0,1,(bool)altLed2.Value);
+			MTCP_WriteCoil(0,1,altLed2.Value);
 		}
 		
 // TALNEVIO LED 
 		private void altLed3_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(0,2,(bool)altLed3.Value);
+			MTCP_WriteCoil(0,2,altLed3.Value);
 		}
 		
 		// TALNEVIO LED 
@@ -786,9 +786,9 @@ namespace ZenmeRix
 				StartAddress += 20;
 
 			if(OnOff)
-				axMbaxp1.set_Coil(Node,(short)(StartAddress+idx),(short)1);
+				axMbaxp1.set_Coil(Node,(short)(StartAddress+idx),1);
 			else
-				axMbaxp1.set_Coil(Node,(short)(StartAddress+idx),(short)0);
+				axMbaxp1.set_Coil(Node,(short)(StartAddress+idx),0);
 			// The ActiveX calls run asynchronously, so this spins on the UI thread until the write
 			// is done. The form stays frozen until the device answers or the 3000 ms timeout set
 			// in UpdateNewFileUI expires.
@@ -811,73 +811,73 @@ namespace ZenmeRix
 		// TALNEVIO LED 
 		private void altLed4_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(0,3,(bool)altLed4.Value);
+			MTCP_WriteCoil(0,3,altLed4.Value);
 		}
 
 		// TALNEVIO LED 
 		private void altLed5_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(0,4,(bool)altLed5.Value);
+			MTCP_WriteCoil(0,4,altLed5.Value);
 		}
 
 		// TALNEVIO LED 
 		private void altLed6_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(0,5,(bool)altLed6.Value);
+			MTCP_WriteCoil(0,5,altLed6.Value);
 		}
 
 		// TALNEVIO LED 
 		private void altLed7_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(0,6,(bool)altLed7.Value);
+			MTCP_WriteCoil(0,6,altLed7.Value);
 		}
 
 		// TALNEVIO LED 
 		private void altLed8_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(0,7,(bool)altLed8.Value);
+			MTCP_WriteCoil(0,7,altLed8.Value);
 		}
 
 		// TALNEVIO LED 
 		private void altLed9_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(0,8,(bool)altLed9.Value);
+			MTCP_WriteCoil(0,8,altLed9.Value);
 		}
 	
 		// TALNEVIO LED 
 		private void altLed10_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(0,9,(bool)altLed10.Value);
+			MTCP_WriteCoil(0,9,altLed10.Value);
 		}
 
 		// TALNEVIO LED 
 		private void stdLed1_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(1,0,(bool)stdLed1.Value);
+			MTCP_WriteCoil(1,0,stdLed1.Value);
 		}
 
 		// TALNEVIO LED 
 		private void stdLed2_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(1,1,(bool)stdLed2.Value);
+			MTCP_WriteCoil(1,1,stdLed2.Value);
 		}
 
 		// TALNEVIO LED 
 		private void stdLed3_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(1,2,(bool)stdLed3.Value);
+			MTCP_WriteCoil(1,2,stdLed3.Value);
 		}
 
 		// TALNEVIO LED 
 		private void stdLed4_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(1,3,(bool)stdLed4.Value);
+			MTCP_WriteCoil(1,3,stdLed4.Value);
 		}
 
 		// TALNEVIO LED 
 		private void stdLed5_ValueChanged(object sender, Iocomp.Classes.ValueBooleanEventArgs e)
 		{
-			MTCP_WriteCoil(1,4,(bool)stdLed5.Value);
+			MTCP_WriteCoil(1,4,stdLed5.Value);
 		}
 
 }

@@ -360,7 +360,7 @@ namespace ZenmeRix
 
 			if (index == -1)
 				{
-              		data[2]= (byte) 45;
+              		data[2]= 45;
 					writer.Write(data, 0, 3);
 				}
 			else
@@ -403,7 +403,7 @@ namespace ZenmeRix
 				{
              		// Float defaults frame: 4 header bytes plus 64 × 6 bytes = 388 bytes.
              		data[2]= (byte) '*';
-				data[3]=(byte)50;//'2'
+				data[3]=50;//'2'
 				int count= 4;
 					for (int i = 0 ; i < 64 ; i++)
 						{
@@ -435,7 +435,7 @@ namespace ZenmeRix
 			else if (index == -1)//for byte datatype
 				{
 				data[2]=42;
-				data[3]=(byte)52;
+				data[3]=52;
 				int count=4;
 				// Effect/color frame: 4 + 20×2 + 40×2 = 124 bytes. Alarm entries come first, then
 				// standard entries, the same order OnDataReceivedDL reads them.
@@ -458,7 +458,7 @@ namespace ZenmeRix
 				byte[]temp=System.Text.Encoding.Default.GetBytes(MSG_Emergency[index].msg_content);
 				System.Text.Encoding.Default.GetBytes(MSG_Emergency[index].msg_content).CopyTo(data,4);
 				int count = temp.Length + 4;
-				data[count++]=(byte)0;
+				data[count++]=0;
 				writer.Write (data, 0, (count));
 				}
 			else if (index  >= 20 && index < 60)
@@ -470,7 +470,7 @@ namespace ZenmeRix
 				byte[]temp=System.Text.Encoding.Default.GetBytes(MSG_Regular[index-20].msg_content);
 				System.Text.Encoding.Default.GetBytes(MSG_Regular[index-20].msg_content).CopyTo(data,4);
 				int count = temp.Length + 4;
-				data[count++]=(byte)0;
+				data[count++]=0;
 				writer.Write (data, 0, (count));
 				}
 			else if(index  >= 60 && index < 92)
@@ -480,7 +480,7 @@ namespace ZenmeRix
 				byte[]temp=System.Text.Encoding.Default.GetBytes(MSG_VarBool[index-60].var_bool.ON_Msg);
 				System.Text.Encoding.Default.GetBytes(MSG_VarBool[index-60].var_bool.ON_Msg).CopyTo(data,4);
 				int count = temp.Length + 4;
-				data[count++]=(byte)0;
+				data[count++]=0;
 				writer.Write (data, 0, (count));
 				}
 			else if(index  >= 92 && index < 124)
@@ -490,7 +490,7 @@ namespace ZenmeRix
 				byte[]temp=System.Text.Encoding.Default.GetBytes(MSG_VarBool[index-92].var_bool.OFF_Msg);
 				System.Text.Encoding.Default.GetBytes(MSG_VarBool[index-92].var_bool.OFF_Msg).CopyTo(data,4);
 				int count = temp.Length + 4;
-				data[count++]=(byte)0;
+				data[count++]=0;
 				writer.Write (data, 0, count);
 				}
 			streamWriter.Flush();
@@ -523,23 +523,23 @@ namespace ZenmeRix
 							temp[1]=theSockId.dataBuffer[jRx++];
 							temp[0]=theSockId.dataBuffer[jRx++];
 
-							MSG_VarFloatDL[i].var_float.default_value =(float)BitConverter.ToSingle(temp,0);
-							MSG_VarFloatDL[i].var_float.width = (byte)theSockId.dataBuffer[jRx++];
-							MSG_VarFloatDL[i].var_float.precition = (byte)theSockId.dataBuffer[jRx++];
+							MSG_VarFloatDL[i].var_float.default_value =BitConverter.ToSingle(temp,0);
+							MSG_VarFloatDL[i].var_float.width = theSockId.dataBuffer[jRx++];
+							MSG_VarFloatDL[i].var_float.precition = theSockId.dataBuffer[jRx++];
 							}
                         for (int i = 0; i < 32; i++)
                         {
-                            MSG_VarBoolDL[i].var_bool.default_value =(byte)theSockId.dataBuffer[jRx++];
+                            MSG_VarBoolDL[i].var_bool.default_value =theSockId.dataBuffer[jRx++];
                         }
 						for (int i = 0; i < 20; i ++ )
 							{
-							MSG_EmergencyDL[i].effect =(int) theSockId.dataBuffer[jRx++];
-							MSG_EmergencyDL[i].color = (int) theSockId.dataBuffer[jRx++];
+							MSG_EmergencyDL[i].effect =theSockId.dataBuffer[jRx++];
+							MSG_EmergencyDL[i].color = theSockId.dataBuffer[jRx++];
 							}
 						for (int i = 0; i < 40; i ++ )
 							{
-							MSG_RegularDL[i].effect = (int) theSockId.dataBuffer[jRx++];
-							MSG_RegularDL[i].color =(int) theSockId.dataBuffer[jRx++];
+							MSG_RegularDL[i].effect = theSockId.dataBuffer[jRx++];
+							MSG_RegularDL[i].color =theSockId.dataBuffer[jRx++];
 							}
 						}
 					else
@@ -858,7 +858,7 @@ namespace ZenmeRix
 
 		if (tmpEMsgUserStartAdd>0)
 			{
-			EmergencyMsgStartAddress = (uint)tmpEMsgUserStartAdd;
+			EmergencyMsgStartAddress = tmpEMsgUserStartAdd;
 			txtEMsgSysStartAdd.Text = EmergencyMsgStartAddress.ToString();
 			txtRMsgSysStartAdd.Text = Convert.ToString(EmergencyMsgStartAddress + 20);
 			txtRMsgUserStartAdd.Text = Convert.ToString(EmergencyMsgStartAddress + 20);
@@ -866,13 +866,13 @@ namespace ZenmeRix
 
 		if (tmpFMsgUserStartAdd>0)
 			{
-			VarFloatStartAddress = (uint)tmpFMsgUserStartAdd;
+			VarFloatStartAddress = tmpFMsgUserStartAdd;
 			txtFMsgSysStartAdd.Text = VarFloatStartAddress.ToString();
 			}
 
 		if (tmpBMsgUserStartAdd>0)
 			{
-			VarBoolStartAddress = (uint)tmpBMsgUserStartAdd;
+			VarBoolStartAddress = tmpBMsgUserStartAdd;
 			txtBMsgSysStartAdd.Text = VarBoolStartAddress.ToString();
 			}
 		btnApplyUserAdd.Enabled = false;
