@@ -169,7 +169,7 @@ namespace ZenmeRix
 					}
 
 				txtVarFWidth.Text = MSG_VarFloat[MsgEditIndex].var_float.width.ToString();
-				txtVarFPrecision.Text = MSG_VarFloat[MsgEditIndex].var_float.precition.ToString(); ;
+				txtVarFPrecision.Text = MSG_VarFloat[MsgEditIndex].var_float.precition.ToString();
 				txtVarBON_MSG.Text = "";
 				txtVarBOFF_MSG.Text = "";
 				btnEditVarMsg.Enabled = true;
@@ -348,9 +348,7 @@ namespace ZenmeRix
 		/// </summary>
 		private void TCP_Download(int index)
 			{
-			NetworkStream networkStream = new NetworkStream(m_cs_download);
 			NetworkStream networkStream_write = new NetworkStream(m_cs_download);
-			System.IO.StreamWriter streamWriter = new System.IO.StreamWriter( networkStream);
 			System.IO.BinaryWriter writer = new BinaryWriter(networkStream_write);
 
 			// Every frame starts with the two bytes 50, 51 ('2','3'), followed by a command byte.
@@ -370,15 +368,12 @@ namespace ZenmeRix
 
 					writer.Write (data, 0, 4);
 				}
-				streamWriter.Flush();
 			}
 
 		//begin to upload
 		private void TCP_Send(int index)
 			{
-			NetworkStream networkStream = new NetworkStream(m_clientSocket);
 			NetworkStream networkStream_write = new NetworkStream(m_clientSocket);
-			System.IO.StreamWriter streamWriter = new System.IO.StreamWriter( networkStream);
 			System.IO.BinaryWriter writer = new BinaryWriter(networkStream_write);
 
 			byte[] data = new byte[1100];
@@ -407,8 +402,7 @@ namespace ZenmeRix
 				int count= 4;
 					for (int i = 0 ; i < 64 ; i++)
 						{
-						byte[] temp = new byte[4];
-						temp = BitConverter.GetBytes(MSG_VarFloat[i].var_float.default_value);
+						byte[] temp = BitConverter.GetBytes(MSG_VarFloat[i].var_float.default_value);
 						// The float bytes are written in reverse of the BitConverter order, most
 						// significant byte first on a little-endian machine. OnDataReceivedDL
 						// reverses them back the same way.
@@ -456,7 +450,7 @@ namespace ZenmeRix
 				data[2]=(byte)'#';
 				data[3]=(byte)index;
 				byte[]temp=System.Text.Encoding.Default.GetBytes(MSG_Emergency[index].msg_content);
-				System.Text.Encoding.Default.GetBytes(MSG_Emergency[index].msg_content).CopyTo(data,4);
+				temp.CopyTo(data,4);
 				int count = temp.Length + 4;
 				data[count++]=0;
 				writer.Write (data, 0, (count));
@@ -468,7 +462,7 @@ namespace ZenmeRix
 				// out as standard entry 5.
 				data[3]=(byte)(index-20);
 				byte[]temp=System.Text.Encoding.Default.GetBytes(MSG_Regular[index-20].msg_content);
-				System.Text.Encoding.Default.GetBytes(MSG_Regular[index-20].msg_content).CopyTo(data,4);
+				temp.CopyTo(data,4);
 				int count = temp.Length + 4;
 				data[count++]=0;
 				writer.Write (data, 0, (count));
@@ -478,7 +472,7 @@ namespace ZenmeRix
 				data[2]=38;
 				data[3]=(byte)(index-60);
 				byte[]temp=System.Text.Encoding.Default.GetBytes(MSG_VarBool[index-60].var_bool.ON_Msg);
-				System.Text.Encoding.Default.GetBytes(MSG_VarBool[index-60].var_bool.ON_Msg).CopyTo(data,4);
+				temp.CopyTo(data,4);
 				int count = temp.Length + 4;
 				data[count++]=0;
 				writer.Write (data, 0, (count));
@@ -488,12 +482,11 @@ namespace ZenmeRix
 				data[2]=33;
 				data[3]=(byte)(index-92);
 				byte[]temp=System.Text.Encoding.Default.GetBytes(MSG_VarBool[index-92].var_bool.OFF_Msg);
-				System.Text.Encoding.Default.GetBytes(MSG_VarBool[index-92].var_bool.OFF_Msg).CopyTo(data,4);
+				temp.CopyTo(data,4);
 				int count = temp.Length + 4;
 				data[count++]=0;
 				writer.Write (data, 0, count);
 				}
-			streamWriter.Flush();
 			sendCount++;
 			}
 		public void OnDataReceivedDL(IAsyncResult asyn)
@@ -684,11 +677,7 @@ namespace ZenmeRix
 				try
 					{
 				SocketPacket theSockId = (SocketPacket)asyn.AsyncState ;
-				int iRx  = theSockId.thisSocket.EndReceive (asyn);
-				char[] chars = new char[iRx + 1];
-				System.Text.Decoder d = System.Text.Encoding.UTF8.GetDecoder();
-				int charLen = d.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0);
-				System.String szData = new System.String(chars);
+				theSockId.thisSocket.EndReceive (asyn);
 
 				// Index 124 is past the last OFF text, so the chain stops here and the socket is
 				// closed.
@@ -760,7 +749,7 @@ namespace ZenmeRix
 				{
 				try
 					{
-					UInt16 UserAdd = UInt16.Parse(txtFMsgUserStartAdd.Text);
+					UInt16.Parse(txtFMsgUserStartAdd.Text);
 					btnApplyUserAdd.Enabled = true;
 					}
 				catch
@@ -783,7 +772,7 @@ namespace ZenmeRix
 				{
 				try
 					{
-					UInt16 UserAdd = UInt16.Parse(txtBMsgUserStartAdd.Text);
+					UInt16.Parse(txtBMsgUserStartAdd.Text);
 					btnApplyUserAdd.Enabled = true;
 					}
 				catch
